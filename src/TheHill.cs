@@ -40,6 +40,7 @@ public class TheHill : MonoBehaviour
             // While hasAKing is false, the newest arrival becomes king.
             if(!hasAKing)
             {
+                hasAKing = true;
                 kingsTeam = playersOnHill[playersOnHill.Count-1].playerName;
                 king = playersOnHill[playersOnHill.Count-1];
             }
@@ -76,6 +77,7 @@ public class TheHill : MonoBehaviour
                     king = playersOnHill[0];
                     kingsTeam = king.playerName;
                 }
+                hasAKing = king != null;
             }
         }
     }

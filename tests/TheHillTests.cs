@@ -26,6 +26,25 @@ public class TheHillTests
         Time.Advance(2);
         Assert.Equal(2 * theHill.score, guitarrista.score);
         Assert.Equal(0, stone.score);
+
+        PlayerController flautista = AddPlayer(PlayerNames.FLAUTISTA);
+        Touch(hill, "OnCollisionEnter2D", flautista);
+        Time.Advance(1);
+        Assert.Equal(3 * theHill.score, guitarrista.score);
+        Assert.Equal(0, flautista.score);
+
+        Touch(hill, "OnCollisionExit2D", guitarrista);
+        Time.Advance(1);
+        Assert.Equal(3 * theHill.score, guitarrista.score);
+        Assert.Equal(theHill.score, flautista.score);
+
+        Touch(hill, "OnCollisionExit2D", flautista);
+        Time.Advance(1);
+        Assert.Equal(theHill.score, flautista.score);
+
+        Touch(hill, "OnCollisionEnter2D", guitarrista);
+        Time.Advance(1);
+        Assert.Equal(4 * theHill.score, guitarrista.score);
     }
 
     static PlayerController AddPlayer(PlayerNames name)
