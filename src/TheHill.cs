@@ -63,15 +63,15 @@ public class TheHill : MonoBehaviour
                 bool hasOtherPlayer = false;
                 for (int i = 0; i < playersOnHill.Count; i++) 
                 {
-                    if(playersOnHill[i].playerName == kingsTeam)
+                    if(playersOnHill[i].playerName == player.playerName)
                     {
                         hasOtherPlayer = true;
                         kingsTeam = playersOnHill[i].playerName;
                         king = playersOnHill[i];
                     }
                 }
-                // With anyone left, the earliest remaining arrival becomes king; with nobody,
-                // there is no king.
+                // With none of the king's name left, the earliest remaining arrival becomes king;
+                // with nobody, there is no king.
                 if(!hasOtherPlayer && playersOnHill.Count > 0)
                 {
                     king = playersOnHill[0];
