@@ -7,6 +7,9 @@ using System.Reflection;
 
 namespace UnityEngine;
 
+/// <summary>
+/// A script on a GameObject; its coroutines run on Time's clock.
+/// </summary>
 public class MonoBehaviour
 {
     public GameObject gameObject;
@@ -17,6 +20,9 @@ public class MonoBehaviour
     }
 }
 
+/// <summary>
+/// Holds scripts, and sends them messages by method name.
+/// </summary>
 public class GameObject
 {
     public string tag;
@@ -50,11 +56,17 @@ public class GameObject
     }
 }
 
+/// <summary>
+/// What a collision message hands the script: the other object.
+/// </summary>
 public class Collision2D
 {
     public GameObject gameObject;
 }
 
+/// <summary>
+/// What a coroutine yields to sleep on Time's clock.
+/// </summary>
 public class WaitForSeconds
 {
     public float seconds;
@@ -65,6 +77,9 @@ public class WaitForSeconds
     }
 }
 
+/// <summary>
+/// Writes log messages to the console.
+/// </summary>
 public static class Debug
 {
     public static void Log(object message)
@@ -73,7 +88,9 @@ public static class Debug
     }
 }
 
-// Advance resumes, earliest first, each coroutine whose WaitForSeconds is over.
+/// <summary>
+/// The clock: Advance resumes, earliest first, each coroutine whose WaitForSeconds is over.
+/// </summary>
 public static class Time
 {
     static float now;
