@@ -12,7 +12,7 @@ public class TheHill : MonoBehaviour
     /// </summary>
     public int score = 2;
     bool hasAKing;
-    PlayerNames kingsTeam;
+    PlayerNames kingsName;
     List<PlayerController> playersOnHill;
     PlayerController king;
 
@@ -41,7 +41,7 @@ public class TheHill : MonoBehaviour
             if(!hasAKing)
             {
                 hasAKing = true;
-                kingsTeam = playersOnHill[playersOnHill.Count-1].playerName;
+                kingsName = playersOnHill[playersOnHill.Count-1].playerName;
                 king = playersOnHill[playersOnHill.Count-1];
             }
         }
@@ -56,9 +56,9 @@ public class TheHill : MonoBehaviour
             playersOnHill.Remove(player);
             // Matched by name, not reference, so any leaving player sharing the king's name clears
             // the king.
-            if(player.playerName == kingsTeam)
+            if(player.playerName == kingsName)
             {
-                kingsTeam = PlayerNames.NENHUM;
+                kingsName = PlayerNames.NENHUM;
                 king = null;
                 bool hasOtherPlayer = false;
                 for (int i = 0; i < playersOnHill.Count; i++) 
@@ -66,7 +66,7 @@ public class TheHill : MonoBehaviour
                     if(playersOnHill[i].playerName == player.playerName)
                     {
                         hasOtherPlayer = true;
-                        kingsTeam = playersOnHill[i].playerName;
+                        kingsName = playersOnHill[i].playerName;
                         king = playersOnHill[i];
                     }
                 }
@@ -75,7 +75,7 @@ public class TheHill : MonoBehaviour
                 if(!hasOtherPlayer && playersOnHill.Count > 0)
                 {
                     king = playersOnHill[0];
-                    kingsTeam = king.playerName;
+                    kingsName = king.playerName;
                 }
                 hasAKing = king != null;
             }
